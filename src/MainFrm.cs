@@ -33,12 +33,10 @@ namespace PeldaTia.NativeCodeBuilder {
             this.DelNativeCode("uninstall " + this.SoftExe);
             global::System.Console.Write("Now Optimizing ,Please wait a while ...\r\n" + "正在优化@soft文件，请稍候...".Replace("@soft", this.SoftName));
             global::System.Version oSVersion = global::System.Environment.OSVersion.Version;
-            // Below major version 5 this returns before the install and before CloseMe is queued,
-            // so the form stays open until the user closes it.
-            if (oSVersion.Major < 5) {
-                return;
+            // Below major version 5 the install is skipped; the form closes all the same.
+            if (oSVersion.Major >= 5) {
+                this.BuildNativeCode("install " + this.SoftExe);
             }
-            this.BuildNativeCode("install " + this.SoftExe);
             // MainLoad runs on a worker thread, so Close is marshalled back to the form's UI
             // thread.
             this.BeginInvoke(new global::System.EventHandler(this.CloseMe));
@@ -72,9 +70,8 @@ namespace PeldaTia.NativeCodeBuilder {
             processStartInfo.UseShellExecute = false;
             processStartInfo.WindowStyle = global::System.Diagnostics.ProcessWindowStyle.Minimized;
             try {
-                // Unlike BuildNativeCode, this does not wait for ngen to exit, so the uninstall
-                // may still be running when the install starts.
                 global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo);
+                process.WaitForExit();
             } catch (global::System.Exception exception) {
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();

@@ -92,13 +92,16 @@ namespace PeldaTia.NativeCodeBuilder.Tests {
         }
 
         [Fact]
-        public void BuildNativeCodeRunsNgenOfTheRuntimeDirectory() {
+        public void BuildAndDelNativeCodeRunNgenOfTheRuntimeDirectory() {
             string target = Path.Combine(this.dir, Target().FileName);
             File.Copy(Path.Combine(this.dir, "NativeCodeBuilder.exe"), target);
             using (MainFrm form = new MainFrm()) {
                 form.BuildNativeCode("install \"" + target + "\"");
+                Assert.True(File.Exists(target + ".so"));
+                // Both wait for ngen: right after the uninstall returns, the native image is gone.
+                form.DelNativeCode("uninstall \"" + target + "\"");
+                Assert.False(File.Exists(target + ".so"));
             }
-            Assert.True(File.Exists(target + ".so"));
         }
 
         // SoftName and the file name of the target, as DetectVersion names them.
