@@ -43,8 +43,7 @@ namespace PeldaTia.NativeCodeBuilder.Tests {
 
         [Fact]
         public void OptimizeRebuildsTheNativeImageAndCloses() {
-            string target = Path.Combine(this.dir, Target().FileName);
-            File.Copy(Path.Combine(this.dir, "NativeCodeBuilder.exe"), target);
+            string target = this.ManagedTarget();
             this.program = this.Start();
             string output = this.program.StandardOutput.ReadToEnd();
             Assert.True(this.program.WaitForExit(120000));
@@ -93,8 +92,7 @@ namespace PeldaTia.NativeCodeBuilder.Tests {
 
         [Fact]
         public void BuildAndDelNativeCodeRunNgenOfTheRuntimeDirectory() {
-            string target = Path.Combine(this.dir, Target().FileName);
-            File.Copy(Path.Combine(this.dir, "NativeCodeBuilder.exe"), target);
+            string target = this.ManagedTarget();
             using (MainFrm form = new MainFrm()) {
                 form.BuildNativeCode("install \"" + target + "\"");
                 Assert.True(File.Exists(target + ".so"));
@@ -112,6 +110,13 @@ namespace PeldaTia.NativeCodeBuilder.Tests {
                 string softExe = (string)typeof(MainFrm).GetField("SoftExe", flags).GetValue(form);
                 return ((string)typeof(MainFrm).GetField("SoftName", flags).GetValue(form), Path.GetFileName(softExe.Trim('"')));
             }
+        }
+
+        // A managed .exe under the target's name, in the program's folder.
+        private string ManagedTarget() {
+            string target = Path.Combine(this.dir, Target().FileName);
+            File.Copy(Path.Combine(this.dir, "NativeCodeBuilder.exe"), target);
+            return target;
         }
 
         // An ngen.exe whose install marks that it runs, then takes a minute.
