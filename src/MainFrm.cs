@@ -53,8 +53,9 @@ namespace PeldaTia.NativeCodeBuilder {
             processStartInfo.UseShellExecute = false;
             processStartInfo.WindowStyle = global::System.Diagnostics.ProcessWindowStyle.Minimized;
             try {
-                global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo);
-                process.WaitForExit();
+                using (global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo)) {
+                    process.WaitForExit();
+                }
             } catch (global::System.Exception exception) {
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -70,8 +71,9 @@ namespace PeldaTia.NativeCodeBuilder {
             processStartInfo.UseShellExecute = false;
             processStartInfo.WindowStyle = global::System.Diagnostics.ProcessWindowStyle.Minimized;
             try {
-                global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo);
-                process.WaitForExit();
+                using (global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo)) {
+                    process.WaitForExit();
+                }
             } catch (global::System.Exception exception) {
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
