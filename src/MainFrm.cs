@@ -11,9 +11,8 @@ namespace PeldaTia.NativeCodeBuilder {
 
         private void DetectVersion() {
             this.SoftName = "德语助手";
-            var local = global::System.IO.Path.Combine(global::System.Windows.Forms.Application.StartupPath, "Dehelper.Main.exe");
             // The quotes keep a startup path that contains spaces as a single ngen argument.
-            this.SoftExe = "\"" + local + "\"";
+            this.SoftExe = "\"" + global::System.IO.Path.Combine(global::System.Windows.Forms.Application.StartupPath, "Dehelper.Main.exe") + "\"";
         }
 
         private void MainFrm_Load(object sender, global::System.EventArgs e) {
@@ -32,9 +31,8 @@ namespace PeldaTia.NativeCodeBuilder {
         private void MainLoad() {
             this.DelNativeCode("uninstall " + this.SoftExe);
             global::System.Console.Write("Now Optimizing ,Please wait a while ...\r\n" + "正在优化@soft文件，请稍候...".Replace("@soft", this.SoftName));
-            global::System.Version oSVersion = global::System.Environment.OSVersion.Version;
             // Below major version 5 the install is skipped; the form closes all the same.
-            if (oSVersion.Major >= 5) {
+            if (global::System.Environment.OSVersion.Version.Major >= 5) {
                 this.BuildNativeCode("install " + this.SoftExe);
             }
             // MainLoad runs on a worker thread, so Close is marshalled back to the form's UI
