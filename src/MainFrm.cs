@@ -42,8 +42,8 @@ namespace PeldaTia.NativeCodeBuilder {
 
         public void BuildNativeCode(string FileName) {
             global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder(1024);
-            int num = default(int);
-            GetCORSystemDirectory(stringBuilder, stringBuilder.Capacity, ref num);
+            int length = 0;
+            GetCORSystemDirectory(stringBuilder, stringBuilder.Capacity, ref length);
             // ngen.exe is appended directly, which relies on the runtime directory ending in a
             // separator.
             global::System.Diagnostics.ProcessStartInfo processStartInfo = new global::System.Diagnostics.ProcessStartInfo(stringBuilder.ToString() + "ngen.exe", FileName);
@@ -62,8 +62,8 @@ namespace PeldaTia.NativeCodeBuilder {
 
         public void DelNativeCode(string FileName) {
             global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder(1024);
-            int num = default(int);
-            GetCORSystemDirectory(stringBuilder, stringBuilder.Capacity, ref num);
+            int length = 0;
+            GetCORSystemDirectory(stringBuilder, stringBuilder.Capacity, ref length);
             global::System.Diagnostics.ProcessStartInfo processStartInfo = new global::System.Diagnostics.ProcessStartInfo(stringBuilder.ToString() + "ngen.exe", FileName);
             processStartInfo.CreateNoWindow = true;
             processStartInfo.UseShellExecute = false;
