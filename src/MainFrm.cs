@@ -40,13 +40,13 @@ namespace PeldaTia.NativeCodeBuilder {
             this.BeginInvoke(new global::System.EventHandler(this.CloseMe));
         }
 
-        public void BuildNativeCode(string FileName) {
+        public void BuildNativeCode(string Arguments) {
             global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder(1024);
             int length = 0;
             GetCORSystemDirectory(stringBuilder, stringBuilder.Capacity, ref length);
             // ngen.exe is appended directly, which relies on the runtime directory ending in a
             // separator.
-            global::System.Diagnostics.ProcessStartInfo processStartInfo = new global::System.Diagnostics.ProcessStartInfo(stringBuilder.ToString() + "ngen.exe", FileName);
+            global::System.Diagnostics.ProcessStartInfo processStartInfo = new global::System.Diagnostics.ProcessStartInfo(stringBuilder.ToString() + "ngen.exe", Arguments);
             processStartInfo.CreateNoWindow = true;
             processStartInfo.UseShellExecute = false;
             processStartInfo.WindowStyle = global::System.Diagnostics.ProcessWindowStyle.Minimized;
@@ -60,11 +60,11 @@ namespace PeldaTia.NativeCodeBuilder {
             }
         }
 
-        public void DelNativeCode(string FileName) {
+        public void DelNativeCode(string Arguments) {
             global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder(1024);
             int length = 0;
             GetCORSystemDirectory(stringBuilder, stringBuilder.Capacity, ref length);
-            global::System.Diagnostics.ProcessStartInfo processStartInfo = new global::System.Diagnostics.ProcessStartInfo(stringBuilder.ToString() + "ngen.exe", FileName);
+            global::System.Diagnostics.ProcessStartInfo processStartInfo = new global::System.Diagnostics.ProcessStartInfo(stringBuilder.ToString() + "ngen.exe", Arguments);
             processStartInfo.CreateNoWindow = true;
             processStartInfo.UseShellExecute = false;
             processStartInfo.WindowStyle = global::System.Diagnostics.ProcessWindowStyle.Minimized;
