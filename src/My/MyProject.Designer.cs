@@ -45,7 +45,7 @@ namespace PeldaTia.NativeCodeBuilder.My {
                     return m_MainFrm;
                 }
                 set {
-                    if ((object)value == (object)m_MainFrm) {
+                    if (value == m_MainFrm) {
                         return;
                     }
                     if (value != null) {
@@ -170,7 +170,7 @@ namespace PeldaTia.NativeCodeBuilder.My {
             internal T GetInstance {
                 [global::System.Diagnostics.DebuggerHidden()]
                 get {
-                    if ((object)m_ThreadStaticValue == null) {
+                    if (m_ThreadStaticValue == null) {
                         m_ThreadStaticValue = new T();
                     }
                     return m_ThreadStaticValue;
