@@ -54,9 +54,7 @@ namespace PeldaTia.NativeCodeBuilder {
                 using (global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo)) {
                     process.WaitForExit();
                 }
-            } catch (global::System.Exception exception) {
-                global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
-                global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+            } catch (global::System.Exception) {
             }
         }
 
@@ -72,9 +70,7 @@ namespace PeldaTia.NativeCodeBuilder {
                 using (global::System.Diagnostics.Process process = global::System.Diagnostics.Process.Start(processStartInfo)) {
                     process.WaitForExit();
                 }
-            } catch (global::System.Exception exception) {
-                global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
-                global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+            } catch (global::System.Exception) {
             }
         }
 
@@ -86,9 +82,7 @@ namespace PeldaTia.NativeCodeBuilder {
                         // keeps running.
                         this.StartUpProgressThread.Abort();
                     }
-                } catch (global::System.Threading.ThreadAbortException exception) {
-                    global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
-                    global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                } catch (global::System.Threading.ThreadAbortException) {
                 }
             }
         }
